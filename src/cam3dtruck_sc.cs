@@ -1,0 +1,22 @@
+using UnityEngine;
+
+public class cam3dtruck_sc : MonoBehaviour {
+	
+	public Transform tru;
+	private Vector3 kp;
+
+
+	void Start () {
+	
+	}
+
+	/// <summary>
+	/// Follows only x, keeping this object's own y and z.
+	/// </summary>
+	void FixedUpdate () {
+	
+		kp = transform.position ;
+		kp.x = tru.transform.position.x ; 
+		transform.position = kp ; 
+	}
+}
