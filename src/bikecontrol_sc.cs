@@ -70,7 +70,7 @@ public class bikecontrol_sc : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 	
-		switch (mc) {
+		switch (carcontrol_sc.mc) {
 		case 1:
 			Gassing ();
 			break;

@@ -71,4 +71,14 @@ public class GameTests {
 		Assert.Contains ("sound playing", game.Do ("gas"));
 		Assert.Contains ("camera 250 | never sleeps", game.Do ("move 250"));
 	}
+
+	[Fact]
+	public void BikeAnswersThePedalsAndTipsOver () {
+		game = new Engine (true);
+		Assert.Contains ("motors -1600/1200 |", game.Do ("gas"));
+		Assert.Contains ("motors 0/600 |", game.Do ("brake"));
+		Assert.Contains ("motors 0/0 |", game.Do ("release"));
+		game.Do ("tilt 90");
+		Assert.Contains ("time 0 | buttons shown", game.Do ("run 210"));
+	}
 }
