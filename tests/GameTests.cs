@@ -58,9 +58,11 @@ public class GameTests {
 		Assert.Equal (0, carcontrol_sc.levelno);
 		game.Do ("tilt 90");
 		game.Do ("run 210");
+		TextWriter shown = Console.Out;
 		StringWriter output = new StringWriter ();
 		Console.SetOut (output);
 		game.Do ("exit");
+		Console.SetOut (shown);
 		Assert.Equal ("ad shown", output.ToString ().Trim ());
 		Assert.True (Application.quitRequested);
 	}
