@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Reflection;
 using UnityEngine;
+using UnityEngine.Advertisements;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
@@ -93,6 +94,7 @@ public class Engine {
 	}
 
 	public void Frame (Action input) {
+		Advertisement.Close ();
 		if (input != null)
 			input ();
 		if (Time.timeScale > 0)

@@ -15,11 +15,11 @@ public class exitgame_sc : MonoBehaviour {
 
 	public void ExitGame () {
 		
-		// Ad is shown only if one is ready; quitting follows at once either way.
+		// Ad is shown only if one is ready, and quitting waits for it to end.
 		if (Advertisement.isReady ())
-			Advertisement.Show ();
-		
-		Application.Quit ();
+			Advertisement.Show (null, new ShowOptions { resultCallback = result => Application.Quit () });
+		else
+			Application.Quit ();
 		
 	}
 }

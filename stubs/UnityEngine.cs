@@ -66,10 +66,22 @@ namespace UnityEngine.EventSystems {
 }
 
 namespace UnityEngine.Advertisements {
+	public enum ShowResult { Finished }
+	public class ShowOptions { public Action<ShowResult> resultCallback; }
 	public static class Advertisement {
 		static bool initialized;
+		static Action<ShowResult> ending;
 		public static void Initialize (string gameId) { initialized = true; }
 		public static bool isReady () { return initialized; }
-		public static void Show () { Console.WriteLine ("ad shown"); }
+		public static void Show (string placementId = null, ShowOptions options = null) {
+			Console.WriteLine ("ad shown");
+			ending = options == null ? null : options.resultCallback;
+		}
+		public static void Close () {
+			Action<ShowResult> end = ending;
+			ending = null;
+			if (end != null)
+				end (ShowResult.Finished);
+		}
 	}
 }

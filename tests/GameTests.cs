@@ -12,6 +12,7 @@ public class GameTests {
 	public GameTests () {
 		carcontrol_sc.mc = 0;
 		Screen.sleepTimeout = 0;
+		Application.quitRequested = false;
 		game = new Engine (false);
 	}
 
@@ -64,6 +65,8 @@ public class GameTests {
 		game.Do ("exit");
 		Console.SetOut (shown);
 		Assert.Equal ("ad shown", output.ToString ().Trim ());
+		Assert.False (Application.quitRequested);
+		game.Do ("run 1");
 		Assert.True (Application.quitRequested);
 	}
 
