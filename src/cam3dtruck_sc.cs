@@ -16,7 +16,7 @@ public class cam3dtruck_sc : MonoBehaviour {
 	void FixedUpdate () {
 	
 		kp = transform.position ;
-		kp.x = tru.transform.position.x ; 
+		kp.x = tru.position.x ; 
 		transform.position = kp ; 
 	}
 }

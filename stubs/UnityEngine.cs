@@ -27,7 +27,6 @@ namespace UnityEngine {
 	public class Transform {
 		public Vector3 position;
 		public Quaternion rotation = new Quaternion (0, 0, 0, 1);
-		public Transform transform { get { return this; } }
 	}
 	public struct Vector3 { public float x, y, z; }
 	public struct Quaternion {
