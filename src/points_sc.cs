@@ -19,8 +19,6 @@ public class points_sc : MonoBehaviour {
 	void Update () {
 
 		// Shows the carried score plus the current x, rounded to whole numbers.
-		float c = carcontrol_sc.pnts + pos.position.x ; 
-
-		tx_pnts.text = "pnts:" + c.ToString("F0") ; 
+		tx_pnts.text = "pnts:" + (carcontrol_sc.pnts + pos.position.x).ToString("F0") ; 
 	}
 }
